@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using eSalesManager.Models;
+using System.Data.Entity.Validation;
+
+namespace eSalesManager.Services
+{
+    public class UserBO
+    {
+        private Database1Entities db = new Database1Entities();
+        public void add(User user)
+        {
+            db.Users.Add(user);
+        }
+
+        public void save()
+        {
+            db.SaveChanges();
+        }
+
+        public User find(int id)
+        {
+            User e = db.Users.Find(id);
+            return e;
+        }
+
+        public List<User> listOfAllUser()
+        {
+            List<User> lst = db.Users.ToList();
+            return lst;
+        }
+
+        public LoginBO checkLogin(string username, string password)
+        {
+            
+            LoginBO lb = new LoginBO();
+            try
+            {
+                User u = db.Users.Where(x => x.username == username && x.password == password).First();
+                lb.obj = u;
+                lb.status = 1;
+            }
+            catch (Exception)
+            {
+                lb.obj = null;
+                lb.status = 0;
+                return lb;
+                
+            }
+            return lb;
+        }
+    }
+
+    public class LoginBO
+    {
+        public Object obj { get; set; }
+        public int status { get; set; }
+    }
+}
