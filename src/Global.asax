@@ -1,0 +1,1 @@
+<%@ Application Inherits="eSalesManager.MvcApplication" Language="C#" %>
