@@ -5,7 +5,7 @@ D=src/App_Data/Database1.sqlite
 [ -f $D ] && mv $D $D.bak
 setsid ./run.sh > run.log 2>&1 &
 trap "kill -- -$!; rm -f $D; [ -f $D.bak ] && mv $D.bak $D" EXIT
-for i in {1..300}; do curl -sf 127.0.0.1:8080 > /dev/null && break; sleep 1; done
+for i in {1..300}; do kill -0 $! || break; curl -sf 127.0.0.1:8080 > /dev/null && break; sleep 1; done
 passed=0 failed=0
 get() { curl -si "127.0.0.1:8080$@"; }
 check() {
