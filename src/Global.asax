@@ -1,1 +1,1 @@
-<%@ Application Inherits="eSalesManager.MvcApplication" Language="C#" %>
+<%@ Application Inherits="eSalesManager.MvcApplication" %>

@@ -1,5 +1,5 @@
 #!/bin/bash
-# Starts the site on a fresh database, checks each job and stops all that run.sh started.
+# Checks each job on a fresh site and database.
 cd "$(dirname "$0")/.."
 D=src/App_Data/Database1.sqlite
 [ -f $D ] && mv $D $D.bak
