@@ -1,5 +1,4 @@
 #!/bin/bash
-# Checks each job on a fresh site and database.
 cd "$(dirname "$0")/.."
 D=src/App_Data/Database1.sqlite
 [ -f $D ] && mv $D $D.bak
@@ -17,8 +16,8 @@ check "Web API" '404 Not Found.*application/json.*api/anything' get /api/anythin
 check "error filter" '500 Internal.*<h1>Error</h1>' get /User/Create -d 'username=x&password=x&pay_rate=x'
 check "user home" '200 OK.*/User/Create.*/User/List' get /User
 get /User/Create -d 'username=ann&password=pw&full_name=Ann Lee&pay_rate=12.5' > /dev/null
-check "no username shows form" '200 OK.*name="username"' get /User/Create -d 'password=pw&pay_rate=1'
-check "only the user stored" '^1$' sqlite3 $D 'select count(*) from Users'
+check "no username shows error" '200 OK.*username field is required' get /User/Create -d 'password=pw&pay_rate=1'
+check "only the user stored" '^1$' sqlite3 $D "select count(*) from Users where password <> 'pw'"
 check list '<td>ann</td><td>Ann Lee</td><td>Admin</td><td>12.5</td>' get /User/List
 check "login form" '200 OK.*name="password"' get /Home/Login
 check "right login" '302 Found.*Location: /User' get /Home/Login -d 'username=ann&password=pw'

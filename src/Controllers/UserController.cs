@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
+using System.Web.Helpers;
 using System.Data.Entity.Validation;
 using System.Diagnostics;
 
@@ -35,7 +36,7 @@ namespace eSalesManager.Controllers
                 u.full_name = collection["full_name"]; ;
                 u.NI_number = collection["ni_number"];
                 u.notes = collection["notes"];
-                u.password = collection["password"];
+                u.password = Crypto.HashPassword(collection["password"]);
                 u.pay_rate = Convert.ToDecimal(collection["pay_rate"]);
                 u.phone = collection["phone"];
                 u.postcode = collection["postcode"];
@@ -54,6 +55,7 @@ namespace eSalesManager.Controllers
                     foreach (DbValidationError validationError in validationErrors.ValidationErrors)
                     {
                         Trace.TraceInformation("Class: {0}, Property: {1}, Error: {2}", validationErrors.Entry.Entity.GetType().FullName, validationError.PropertyName, validationError.ErrorMessage);
+                        ModelState.AddModelError(validationError.PropertyName, validationError.ErrorMessage);
                     }
                 }
             }

@@ -1,6 +1,6 @@
 namespace eSalesManager.Models
 {
-    public partial class User
+    public class User
     {
         public int id { get; set; }
         public string username { get; set; }

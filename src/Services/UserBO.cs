@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using eSalesManager.Models;
 using System.Data.Entity.Validation;
 
@@ -38,11 +39,11 @@ namespace eSalesManager.Services
             LoginBO lb = new LoginBO();
             try
             {
-                User u = db.Users.Where(x => x.username == username && x.password == password).First();
+                User u = db.Users.Where(x => x.username == username).ToList().First(x => Crypto.VerifyHashedPassword(x.password, password));
                 lb.obj = u;
                 lb.status = 1;
             }
-            catch (Exception)
+            catch (InvalidOperationException)
             {
                 lb.obj = null;
                 lb.status = 0;
