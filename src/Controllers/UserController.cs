@@ -33,7 +33,7 @@ namespace eSalesManager.Controllers
                 u.address = collection["address"];
                 u.display_name = collection["display_name"];
                 u.emergency_contact_no = collection["emergency_contact"];
-                u.full_name = collection["full_name"]; ;
+                u.full_name = collection["full_name"];
                 u.NI_number = collection["ni_number"];
                 u.notes = collection["notes"];
                 u.password = Crypto.HashPassword(collection["password"]);

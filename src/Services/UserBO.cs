@@ -23,14 +23,12 @@ namespace eSalesManager.Services
 
         public User find(int id)
         {
-            User e = db.Users.Find(id);
-            return e;
+            return db.Users.Find(id);
         }
 
         public List<User> listOfAllUser()
         {
-            List<User> lst = db.Users.ToList();
-            return lst;
+            return db.Users.ToList();
         }
 
         public LoginBO checkLogin(string username, string password)
