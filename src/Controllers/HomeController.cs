@@ -19,10 +19,10 @@ namespace eSalesManager.Controllers
         public ActionResult Login(FormCollection collection)
         {
            
-            string val1 = collection["username"];
-            string val2 = collection["password"];
+            string username = collection["username"];
+            string password = collection["password"];
            
-            LoginBO lb =  service.checkLogin(val1,val2);
+            LoginBO lb =  service.checkLogin(username,password);
             if(lb.status == 1)
             {
                 return RedirectToAction("Index", "User");
