@@ -38,12 +38,12 @@ namespace eSalesManager.Services
             try
             {
                 User u = db.Users.Where(x => x.username == username).ToList().First(x => Crypto.VerifyHashedPassword(x.password, password));
-                lb.obj = u;
+                lb.user = u;
                 lb.status = 1;
             }
             catch (InvalidOperationException)
             {
-                lb.obj = null;
+                lb.user = null;
                 lb.status = 0;
                 return lb;
                 
@@ -54,7 +54,7 @@ namespace eSalesManager.Services
 
     public class LoginBO
     {
-        public Object obj { get; set; }
+        public Object user { get; set; }
         public int status { get; set; }
     }
 }
